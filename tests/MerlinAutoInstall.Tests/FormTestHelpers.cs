@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using MerlinAutoInstall;
+
+namespace MerlinAutoInstall.Tests
+{
+    // Windows Forms is not thread-safe: every test runs its UI work on this one thread
+    // (xunit.runner.json turns off parallel tests, and the AppDomain that keeps Mono's Application.Run from ending).
+    static class Ui
+    {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                work.Add(() =>
+                {
+                    try
+                    {
+                        action();
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                    finally
+                    {
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+        }
+
+        public static bool WaitFor(Func<bool> condition, int seconds)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (!condition() && clock.Elapsed.TotalSeconds < seconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
+        }
+
+        // A fresh working folder, as the program is started in, with C:/MerlinInstallLogs
+        // standing in for the Windows folder that the log is saved to.
+        public static string NewWorkingFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "merlin-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "C:", "MerlinInstallLogs"));
+            Environment.CurrentDirectory = folder;
+            return folder;
+        }
+
+        public static Install ShowForm()
+        {
+            NewWorkingFolder();
+            Install form = new Install();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+    }
+
+    // Answers every modal window that opens: questions (captions ending in '?') with the given answer,
+    // other message boxes with OK; a print preview is closed. Keeps what it saw.
+    sealed class Dialogs : IDisposable
+    {
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        private readonly DialogResult answer;
+
+        public List<string> Captions { get; } = new List<string>();
+
+        public List<PrintPreviewDialog> Previews { get; } = new List<PrintPreviewDialog>();
+
+        public Dialogs(DialogResult answer)
+        {
+            this.answer = answer;
+            timer.Interval = 50;
+            timer.Tick += Answer;
+            timer.Start();
+        }
+
+        private void Answer(object sender, EventArgs e)
+        {
+            List<Form> open = new List<Form>();
+            foreach (Form form in Application.OpenForms)
+            {
+                open.Add(form);
+            }
+            foreach (Form form in open)
+            {
+                if (form is PrintPreviewDialog)
+                {
+                    Previews.Add((PrintPreviewDialog)form);
+                    form.Close();
+                }
+                else if (form.GetType().Name == "MessageBoxForm" && form.DialogResult == DialogResult.None)
+                {
+                    Captions.Add(form.Text);
+                    form.DialogResult = form.Text.EndsWith("?") ? answer : DialogResult.OK;
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
