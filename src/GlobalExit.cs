@@ -1,7 +1,7 @@
 namespace MerlinAutoInstall
 {
     /// <summary>
-    /// Shared across the whole process; the last assignment is what gets read.
+    /// The exit code of the installer that LaunchCommandLineApp ran last; empty when it could not be started.
     /// </summary>
     static class GlobalExit
     {

@@ -470,6 +470,7 @@ namespace MerlinAutoInstall
             }
             catch (Exception ex)
             {
+                GlobalExit.GlobalExitCode = "";
                 MsgBox.Show("Error There are Problems with your Computer that are Preventing the Installation of the Current Component. Please Have an IT Professional Investigate why the Component Failed to Install, " +
                     "If you Cancelled the Installation, Please Click the Start Installation Button to Restart the Install. Error Code: " + ex, " Error Installation of the Current Component Has Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -526,7 +527,7 @@ namespace MerlinAutoInstall
 
         private void SetRebootButtonState()
         {
-            if (rebootflag || cleanrebootrequiredflag)
+            if (rebootflag || cleanrebootrequiredflag || cleanrebootrequiredflagx64)
             {
                 butRebootPC.Enabled = true;
             }
@@ -540,7 +541,7 @@ namespace MerlinAutoInstall
         {
             try
             {
-                exitcode = Convert.ToUInt16(GlobalExit.GlobalExitCode); //turn globalexitcode string to a numeric
+                exitcode = Convert.ToInt32(GlobalExit.GlobalExitCode); //turn globalexitcode string to a numeric
             }
             catch
             {
@@ -1466,11 +1467,11 @@ namespace MerlinAutoInstall
 
         private void CheckCleanRebootInstallx64()
         {
-            if (tbListExitCodes.Text == "3010,0,0,0,0,0,")
+            if (tbListExitCodes.Text == "3010,0,0,0,0,")
             {
                 cleanrebootrequiredflagx64 = true;
             }
-            else if (tbListExitCodes.Text == "0,3010,0,0,0,0,")
+            else if (tbListExitCodes.Text == "0,3010,0,0,0,")
             {
                 cleanrebootrequiredflagx64 = true;
             }

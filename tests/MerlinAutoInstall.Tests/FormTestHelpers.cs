@@ -80,14 +80,21 @@ namespace MerlinAutoInstall.Tests
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
         }
 
-        // A fresh working folder, as the program is started in, with C:/MerlinInstallLogs
-        // standing in for the Windows folder that the log is saved to.
+        // A fresh working folder, as the program is started in: the stand-in install media,
+        // and C:/MerlinInstallLogs standing in for the Windows folder that the log is saved to.
         public static string NewWorkingFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "merlin-test-" + Guid.NewGuid().ToString("N"));
+            string media = Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "../../../../../stubs/media");
+            Process.Start("cp", "-a \"" + media + "\" \"" + folder + "\"").WaitForExit();
             Directory.CreateDirectory(Path.Combine(folder, "C:", "MerlinInstallLogs"));
             Environment.CurrentDirectory = folder;
             return folder;
+        }
+
+        public static object Call(object owner, string method)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, null);
         }
 
         public static Install ShowForm()
