@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -86,8 +87,8 @@ namespace MerlinAutoInstall.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "merlin-test-" + Guid.NewGuid().ToString("N"));
             string media = Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "../../../../../stubs/media");
-            Process.Start("cp", "-a \"" + media + "\" \"" + folder + "\"").WaitForExit();
             Directory.CreateDirectory(Path.Combine(folder, "C:", "MerlinInstallLogs"));
+            Process.Start("cp", "-a \"" + media + "/DotNet\" \"" + media + "/SQLServerCE\" \"" + media + "/setup.exe\" \"" + folder + "\"").WaitForExit();
             Environment.CurrentDirectory = folder;
             return folder;
         }
@@ -116,7 +117,7 @@ namespace MerlinAutoInstall.Tests
 
         public List<string> Captions { get; } = new List<string>();
 
-        public List<PrintPreviewDialog> Previews { get; } = new List<PrintPreviewDialog>();
+        public List<PrintDocument> Previews { get; } = new List<PrintDocument>();
 
         public Dialogs(DialogResult answer)
         {
@@ -137,7 +138,7 @@ namespace MerlinAutoInstall.Tests
             {
                 if (form is PrintPreviewDialog)
                 {
-                    Previews.Add((PrintPreviewDialog)form);
+                    Previews.Add(((PrintPreviewDialog)form).Document);
                     form.Close();
                 }
                 else if (form.GetType().Name == "MessageBoxForm" && form.DialogResult == DialogResult.None)
