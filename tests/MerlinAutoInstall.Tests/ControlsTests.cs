@@ -29,7 +29,7 @@ namespace MerlinAutoInstall.Tests
                 using (Dialogs dialogs = new Dialogs(DialogResult.Yes))
                 {
                     form.butSavePrintInstallLog.PerformClick();
-                    string messages = Ui.Field<RichTextBox>(form, "rtbsystemMessages").Text;
+                    string messages = Ui.Field<RichTextBox>(form, "rtbsystemMessagesViewer").Text;
                     Assert.Equal(Regex.Replace(messages, @"\s", ""), Regex.Replace(File.ReadAllText(Log), @"\s", ""));
                     RichTextBoxDocument document = Assert.IsType<RichTextBoxDocument>(Assert.Single(dialogs.Previews));
                     Assert.Equal("\tDocument Merlin Auto Installer Version 1.0.0.0 - Installation Results Log File Report", document.Header);

@@ -63,7 +63,9 @@ namespace MerlinAutoInstall.Tests
                     Assert.Equal(new[] { "DotNet/DotNetFx35Client.exe", "DotNet/dotNetFx40_Client_x86_x64.exe", "SQLServerCE/SSCERuntime_x86-ENU.msi", "setup.exe" }, Ran());
                     Assert.Equal("0,0,0,0,", Summary(form));
                     Assert.EndsWith(CleanVerdict, Messages(form).TrimEnd());
-                    Assert.Equal(Regex.Replace(Messages(form), @"\s", ""), Regex.Replace(File.ReadAllText("C:/MerlinInstallLogs/MerlinInstallLog.txt"), @"\s", ""));
+                    // The log is saved from the viewer last; each box stamps its own times.
+                    string viewer = Ui.Field<RichTextBox>(form, "rtbsystemMessagesViewer").Text;
+                    Assert.Equal(Regex.Replace(viewer, @"\s", ""), Regex.Replace(File.ReadAllText("C:/MerlinInstallLogs/MerlinInstallLog.txt"), @"\s", ""));
                     Assert.False(form.butStart.Enabled);
                 }
             });
