@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
-using MerlinAutoInstall;
 
 namespace MerlinAutoInstall.Tests
 {
@@ -83,19 +82,18 @@ namespace MerlinAutoInstall.Tests
 
         // A fresh working folder, as the program is started in: the stand-in install media,
         // and C:/MerlinInstallLogs standing in for the Windows folder that the log is saved to.
-        public static string NewWorkingFolder()
+        public static void NewWorkingFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "merlin-test-" + Guid.NewGuid().ToString("N"));
             string media = Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "../../../../../stubs/media");
             Directory.CreateDirectory(Path.Combine(folder, "C:", "MerlinInstallLogs"));
             Process.Start("cp", "-a \"" + media + "/DotNet\" \"" + media + "/SQLServerCE\" \"" + media + "/setup.exe\" \"" + folder + "\"").WaitForExit();
             Environment.CurrentDirectory = folder;
-            return folder;
         }
 
-        public static object Call(object owner, string method)
+        public static void Call(object owner, string method)
         {
-            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, null);
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, null);
         }
 
         public static Install ShowForm()
