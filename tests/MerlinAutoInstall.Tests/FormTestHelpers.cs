@@ -15,13 +15,20 @@ namespace MerlinAutoInstall.Tests
     // (xunit.runner.json turns off parallel tests, and the AppDomain that keeps Mono's Application.Run from ending).
     static class Ui
     {
-        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        private static BlockingCollection<Action> work;
 
         static Ui()
         {
+            StartThread();
+        }
+
+        // A test that does not end in time leaves its thread stuck: the tests after it get a new one.
+        private static void StartThread()
+        {
+            BlockingCollection<Action> queue = new BlockingCollection<Action>();
             Thread thread = new Thread(() =>
             {
-                foreach (Action action in work.GetConsumingEnumerable())
+                foreach (Action action in queue.GetConsumingEnumerable())
                 {
                     action();
                 }
@@ -29,6 +36,7 @@ namespace MerlinAutoInstall.Tests
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
+            work = queue;
         }
 
         public static void Run(Action action)
@@ -51,7 +59,11 @@ namespace MerlinAutoInstall.Tests
                         done.Set();
                     }
                 });
-                done.Wait();
+                if (!done.Wait(TimeSpan.FromMinutes(2)))
+                {
+                    StartThread();
+                    throw new TimeoutException("The test's UI work did not end within 2 minutes.");
+                }
             }
             if (error != null)
             {
@@ -87,7 +99,7 @@ namespace MerlinAutoInstall.Tests
             string folder = Path.Combine(Path.GetTempPath(), "merlin-test-" + Guid.NewGuid().ToString("N"));
             string media = Path.Combine(Path.GetDirectoryName(typeof(Ui).Assembly.Location), "../../../../../stubs/media");
             Directory.CreateDirectory(Path.Combine(folder, "C:", "MerlinInstallLogs"));
-            Process.Start("cp", "-a \"" + media + "/DotNet\" \"" + media + "/SQLServerCE\" \"" + media + "/setup.exe\" \"" + folder + "\"").WaitForExit();
+            Process.Start("cp", "-a \"" + media + "/DotNet\" \"" + media + "/SQLServerCE\" \"" + media + "/setup.exe\" \"" + folder + "\"").WaitForExit(10000);
             Environment.CurrentDirectory = folder;
         }
 
@@ -136,8 +148,15 @@ namespace MerlinAutoInstall.Tests
             {
                 if (form is PrintPreviewDialog)
                 {
-                    Previews.Add(((PrintPreviewDialog)form).Document);
-                    form.Close();
+                    // Mono lays the pages out under a "Printing" status window: closing the preview before
+                    // it is hidden again leaves it open for good. Once it is hidden, both are closed.
+                    Form status = open.Find(other => other.GetType().Name == "PrintingDialog");
+                    if (status != null && !status.Visible)
+                    {
+                        Previews.Add(((PrintPreviewDialog)form).Document);
+                        form.Close();
+                        status.Close();
+                    }
                 }
                 else if (form.GetType().Name == "MessageBoxForm" && form.DialogResult == DialogResult.None)
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,6 +19,7 @@ namespace MerlinAutoInstall.Tests
                 using (Timer look = new Timer())
                 {
                     look.Interval = 200;
+                    Stopwatch clock = Stopwatch.StartNew();
                     look.Tick += (sender, e) =>
                     {
                         // Closing the window is left until Load has written its text and any message box is gone.
@@ -29,6 +31,11 @@ namespace MerlinAutoInstall.Tests
                             viewer = Ui.Field<RichTextBox>(form, "rtbsystemMessagesViewer").Text;
                             rebootEnabled = form.butRebootPC.Enabled;
                             form.Close();
+                        }
+                        else if (clock.Elapsed.TotalSeconds > 30)
+                        {
+                            look.Stop();
+                            Application.ExitThread();
                         }
                     };
                     look.Start();
