@@ -122,6 +122,7 @@ namespace MerlinAutoInstall
 
         private void StartInstallation()
         {
+            allexitcodes.Clear();
             //Progress Bar RUN 1
             try
             {

@@ -27,30 +27,35 @@ namespace MerlinAutoInstall.Tests
             return File.Exists("installers-run.txt") ? File.ReadAllLines("installers-run.txt") : new string[0];
         }
 
-        // Opens the window in fresh media (less the missing installer), clicks Start Installation,
-        // answers every dialog, and waits until the progress bar's worker has completed.
+        // Opens the window in fresh media (the missing installer moved aside to its name + ".gone") and starts the installation.
         private static Install RunInstallation(DialogResult answer, string variable = null, string value = null, string missing = null)
         {
             Install form = Ui.ShowForm();
             if (missing != null)
             {
-                File.Delete(missing);
+                File.Move(missing, missing + ".gone");
             }
             Environment.SetEnvironmentVariable(variable ?? "UNUSED", value);
             try
             {
-                using (new Dialogs(answer))
-                {
-                    form.butStart.PerformClick();
-                    Ui.WaitFor(() => !form.backgroundWorker1.IsBusy, 20);
-                    Application.DoEvents();
-                }
+                StartInstallation(form, answer);
             }
             finally
             {
                 Environment.SetEnvironmentVariable(variable ?? "UNUSED", null);
             }
             return form;
+        }
+
+        // Clicks Start Installation, answers every dialog, and waits until the progress bar's worker has completed.
+        private static void StartInstallation(Install form, DialogResult answer)
+        {
+            using (new Dialogs(answer))
+            {
+                form.butStart.PerformClick();
+                Ui.WaitFor(() => !form.backgroundWorker1.IsBusy, 20);
+                Application.DoEvents();
+            }
         }
 
         [Fact]
@@ -86,15 +91,19 @@ namespace MerlinAutoInstall.Tests
         }
 
         [Fact]
-        public void MissingInstallerIsReportedAsFileNotFound()
+        public void MissingInstallerIsReportedAsFileNotFoundAndStartingAgainOnceItIsBackReportsOnlyTheNewRun()
         {
             Ui.Run(() =>
             {
-                using (Install form = RunInstallation(DialogResult.Yes, missing: "SQLServerCE/SSCERuntime_x86-ENU.msi"))
+                using (Install form = RunInstallation(DialogResult.Yes, missing: "setup.exe"))
                 {
-                    Assert.Equal("0,0,999,0,", Summary(form));
+                    Assert.Equal("0,0,0,999,", Summary(form));
                     Assert.Contains("File Not Found Error", Messages(form));
                     Assert.Contains(FailedVerdict, Messages(form));
+                    File.Move("setup.exe.gone", "setup.exe");
+                    StartInstallation(form, DialogResult.Yes);
+                    Assert.Equal("0,0,0,0,", Summary(form));
+                    Assert.EndsWith(CleanVerdict, Messages(form).TrimEnd());
                 }
             });
         }
