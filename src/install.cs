@@ -123,6 +123,7 @@ namespace MerlinAutoInstall
         private void StartInstallation()
         {
             allexitcodes.Clear();
+            Enabled = false;
             //Progress Bar RUN 1
             try
             {
@@ -407,6 +408,7 @@ namespace MerlinAutoInstall
 
             rtbsystemMessagesViewer.SelectionStart = rtbsystemMessages.Text.Length;
             rtbsystemMessagesViewer.ScrollToCaret();
+            Enabled = true;
         }
 
         //CheckProgressBar
@@ -446,7 +448,10 @@ namespace MerlinAutoInstall
                 using (System.Diagnostics.Process proc = System.Diagnostics.Process.Start(path + filename))
                 {
                     proc.EnableRaisingEvents = true;
-                    proc.WaitForExit();
+                    while (!proc.WaitForExit(100))
+                    {
+                        Application.DoEvents();
+                    }
                     if (proc.ExitCode == 0)
                     {
                         GlobalExit.GlobalExitCode = Convert.ToString(proc.ExitCode);
@@ -1387,15 +1392,17 @@ namespace MerlinAutoInstall
 
         private void CheckExitCodeListForReboot()
         {
+            rebootflag = false;
             foreach (string exitcodesInList in allexitcodes)
             {
                 if (exitcodesInList == "3010,")
                 {
                     rebootflag = true;
                 }
-                else
+                else if (exitcodesInList != "0,")
                 {
                     rebootflag = false;
+                    break;
                 }
             }
 

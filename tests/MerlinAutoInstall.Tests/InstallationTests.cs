@@ -125,6 +125,32 @@ namespace MerlinAutoInstall.Tests
         }
 
         [Fact]
+        public void TheProgressBarMovesWhileAnInstallerRuns()
+        {
+            Ui.Run(() =>
+            {
+                using (Install form = Ui.ShowForm())
+                using (System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer())
+                {
+                    File.WriteAllText("DotNet/DotNetFx35Client.exe", "#!/bin/sh\nsleep 2\n");
+                    int progress = 0;
+                    // Notes the progress shown while the first installer (here a slow one that leaves no line in installers-run.txt) runs and no message box is open.
+                    watch.Interval = 50;
+                    watch.Tick += (sender, e) =>
+                    {
+                        if (Application.OpenForms.Count == 1 && !File.Exists("installers-run.txt"))
+                        {
+                            progress = Math.Max(progress, Ui.Field<ProgressBar>(form, "progressBar1").Value);
+                        }
+                    };
+                    watch.Start();
+                    StartInstallation(form, DialogResult.Yes);
+                    Assert.True(progress > 0);
+                }
+            });
+        }
+
+        [Fact]
         public void AnsweringNoStartsNothing()
         {
             Ui.Run(() =>
@@ -144,6 +170,8 @@ namespace MerlinAutoInstall.Tests
         [Theory]
         [InlineData("3010,0,0,0", "cleanrebootrequiredflag", "A restart is required to complete the install.", true)]
         [InlineData("0,0,0,3010", "rebootflag", "A restart is required to complete the install.", true)]
+        [InlineData("3010,0,3010,0", "rebootflag", "A restart is required to complete the install.", true)]
+        [InlineData("0,13,0,3010", null, "A restart is required to complete the install.", false)]
         [InlineData("0,3010,0,0,0", "cleanrebootrequiredflagx64", "A restart is required to complete the install.", true)]
         [InlineData("0,0,0,1638", "merlinexistsflag", "Another version of this product is already installed.", false)]
         [InlineData("-1", null, "Exit Code: -1 ", false)]
