@@ -130,7 +130,7 @@ namespace MerlinAutoInstall.Tests
             Ui.Run(() =>
             {
                 using (Install form = Ui.ShowForm())
-                using (System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer())
+                using (Timer watch = new Timer())
                 {
                     File.WriteAllText("DotNet/DotNetFx35Client.exe", "#!/bin/sh\nsleep 2\n");
                     int progress = 0;
