@@ -429,7 +429,7 @@ namespace MerlinAutoInstall
             String Builder = string.Empty;
             foreach (String memb in allexitcodes)
             {
-                Builder += memb.ToString();
+                Builder += memb;
             }
 
             return Builder;
@@ -438,7 +438,7 @@ namespace MerlinAutoInstall
         private void AddExitCodeToList()
         {
             allexitcodes.Add(exitcode + ",");
-            tbListExitCodes.Text = (displayMembers(allexitcodes));
+            tbListExitCodes.Text = displayMembers(allexitcodes);
         }
 
         public static void LaunchCommandLineApp(string path, string filename)
